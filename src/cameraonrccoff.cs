@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty behaviour with no logic.
+/// </summary>
+public class cameraonrccoff : MonoBehaviour
+{
+// Use this for initialization
+public cameraonrccoff()
+  {
+   
+   }
+	void Start ()
+  {
+	}
+	
+	// Update is called once per frame
+	void Update ()
+  {
+	
+	}
+}
