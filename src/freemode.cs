@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class freemode : MonoBehaviour {
+	/// <summary>
+	/// Static, so spawnbus reads it after the load; cleared each time this scene starts.
+	/// </summary>
+	public static bool iscarspawn;
+
+	void Start () {
+		iscarspawn = false;
+	}
+
+	/// <summary>
+	/// Free mode plays no level, so the counter is 0.
+	/// </summary>
+	public void buttonpressed()
+	{
+		iscarspawn = true;
+		levelselection.counter = 0;
+		Application.LoadLevel ("freemode");
+	}
+}
