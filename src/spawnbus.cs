@@ -15,7 +15,7 @@ public class spawnbus : MonoBehaviour {
 
         // The outer value picks the truck prefab; levels 4 and 5 swap in buses[1] for trucks 0, 2
         // and 3.
-        if (truckControler.numer == 0)
+        if (carselection.loadedVehicle == 0)
         {
             // The free-mode spawn and the level spawn are separate checks, so if both hold two
             // vehicles appear.
@@ -86,7 +86,7 @@ public class spawnbus : MonoBehaviour {
 
 
         // Truck 1 uses buses[1] for free mode and every level 1 to 10.
-        if (truckControler.numer == 1)
+        if (carselection.loadedVehicle == 1)
         {
             if (freemode.iscarspawn == true)
             {
@@ -145,7 +145,7 @@ public class spawnbus : MonoBehaviour {
             }
         }
         // Truck 2 uses buses[2], except levels 4 and 5 which use buses[1].
-        if (truckControler.numer == 2)
+        if (carselection.loadedVehicle == 2)
         {
             if (freemode.iscarspawn == true)
             {
@@ -208,7 +208,7 @@ public class spawnbus : MonoBehaviour {
 
         // Truck 3 uses buses[3], except levels 4 and 5 which use buses[1]; the array needs at
         // least four entries.
-        if (truckControler.numer == 3)
+        if (carselection.loadedVehicle == 3)
         {
             if (freemode.iscarspawn == true)
             {

@@ -9,9 +9,9 @@ public class truckss : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Shows only the truck matching truckControler.numer; other values leave the display
+        // Shows only the truck matching carselection.loadedVehicle; other values leave the display
         // unchanged.
-        if (truckControler.numer == 0)
+        if (carselection.loadedVehicle == 0)
         {
             trucks[0].SetActive(true);
             trucks[1].SetActive(false);
@@ -19,7 +19,7 @@ public class truckss : MonoBehaviour {
             trucks[3].SetActive(false);
 
         }
-        if (truckControler.numer == 1)
+        if (carselection.loadedVehicle == 1)
         {
             trucks[0].SetActive(false);
             trucks[1].SetActive(true);
@@ -27,7 +27,7 @@ public class truckss : MonoBehaviour {
             trucks[3].SetActive(false);
 
         }
-        if (truckControler.numer == 2)
+        if (carselection.loadedVehicle == 2)
         {
             trucks[0].SetActive(false);
             trucks[1].SetActive(false);
@@ -35,7 +35,7 @@ public class truckss : MonoBehaviour {
             trucks[3].SetActive(false);
 
         }
-        if (truckControler.numer == 3)
+        if (carselection.loadedVehicle == 3)
         {
             trucks[0].SetActive(false);
             trucks[1].SetActive(false);

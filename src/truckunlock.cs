@@ -19,13 +19,13 @@ public class truckunlock : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         // Truck 0 is always free; it has no PlayerPrefs key.
-        if (truckControler.numer == 0)
+        if (carselection.loadedVehicle == 0)
         {
 
             select.SetActive(true);
             unlock.SetActive(false);
         }
-        if (truckControler.numer == 1)
+        if (carselection.loadedVehicle == 1)
         {
             // A truck is unlocked only when its key equals 1; a missing key reads 0 and shows the
             // unlock button.
@@ -41,7 +41,7 @@ public class truckunlock : MonoBehaviour {
             }
 
         }
-        if (truckControler.numer == 2)
+        if (carselection.loadedVehicle == 2)
         {
             if (PlayerPrefs.GetInt("truck2") == 1)
             {
@@ -55,7 +55,7 @@ public class truckunlock : MonoBehaviour {
                 unlock.SetActive(true);
             }
         }
-        if (truckControler.numer == 3)
+        if (carselection.loadedVehicle == 3)
         {
             if (PlayerPrefs.GetInt("truck3") == 1)
             {
