@@ -10,9 +10,6 @@ public class pause : MonoBehaviour {
 	void Start () {
 		admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.TOP_CENTER, 0 , "defaultBanner");
 		istru = false;
-		// Invoke needs a method named raiinn on this same component; the name is matched as a
-		// string.
-		Invoke ("raiinn", 9f);
 		pauseScreen.SetActive(false);
 		plyr =GameObject.FindGameObjectWithTag("Player");
 		

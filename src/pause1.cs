@@ -15,6 +15,7 @@ public class pause1 : MonoBehaviour {
 		plyr =GameObject.FindGameObjectWithTag("Player");
 		plyr.GetComponent<Rigidbody>().isKinematic = false;
 		rccofflights=GameObject.FindGameObjectWithTag("rpm");
+		Invoke ("raiinn", 9f);
 
 
 	}
