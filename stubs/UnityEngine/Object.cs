@@ -8,7 +8,7 @@ using System.Reflection;
 namespace UnityEngine {
 
 	public class Object {
-		public virtual string name { get; set; }
+		public string name { get; set; }
 
 		public static void Destroy (Object obj) {
 			Destroy (obj, 0f);
@@ -113,11 +113,6 @@ namespace UnityEngine {
 		public GameObject gameObject { get; internal set; }
 
 		public Transform transform { get { return gameObject.transform; } }
-
-		public override string name {
-			get { return gameObject.name; }
-			set { gameObject.name = value; }
-		}
 
 		public T GetComponent<T> () where T : Component {
 			return gameObject.GetComponent<T> ();
