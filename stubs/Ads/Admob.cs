@@ -9,11 +9,8 @@ namespace admob {
 		public static readonly AdSize custom = new AdSize (0, 0);
 		public static readonly AdSize SmartBanner = new AdSize (0, 0);
 		public static readonly AdSize leftbaner = new AdSize (0, 0);
-		public readonly int width, height;
-
+		// Nothing is drawn, so the size is not kept.
 		public AdSize (int width, int height) {
-			this.width = width;
-			this.height = height;
 		}
 	}
 
