@@ -36,7 +36,7 @@ public class Heli : MonoBehaviour {
 		
 		}
 
-      if (ThrottleUp.fly) {
+      if (sliderup.fly) {
 			
 			// Speed rises one unit per second held; after 2 s this moves 10 units per second.
 			forwordSpeed += Time.deltaTime;
@@ -45,7 +45,7 @@ public class Heli : MonoBehaviour {
 
 		}
 
-		if (upwaladown.fly) {
+		if (down.fly) {
 			
 			forwordSpeed-= Time.deltaTime;
 
@@ -54,7 +54,7 @@ public class Heli : MonoBehaviour {
 }
 		// On release, speed decays and is clamped at zero; with reverse also released, it decays
 		// twice as fast.
-		if (!ThrottleUp.fly) {
+		if (!sliderup.fly) {
 			
 			forwordSpeed-= Time.deltaTime;
 
@@ -66,7 +66,7 @@ public class Heli : MonoBehaviour {
 
 			}
 
-			if (!upwaladown.fly) {
+			if (!down.fly) {
 			
 				forwordSpeed-= Time.deltaTime;
 

@@ -9,8 +9,8 @@ public class WorldTests {
 	}
 
 	// Job 16: start shows the controls and turns the rotor; held buttons climb (gravity off),
-	// descend, turn, speed forward and slow to a stop, and back; newww pushes less with height;
-	// sliderup flies above 50.
+	// descend and turn; the throttle above 50 speeds forward, at 50 slows to a stop; held down
+	// backs; newww pushes less with height.
 	[Fact]
 	public void HelicopterControlsFlyIt () {
 		Scene.Clear ();
@@ -19,13 +19,13 @@ public class WorldTests {
 		panel.btns = Scene.Many ("control", 12);
 		rotate rotor = Scene.Make ("rotor").AddComponent<rotate> ();
 		rotor.y = 10;
+		sliderup lever = Scene.Make ("lever").AddComponent<sliderup> ();
+		lever.sl = Scene.Make ("slider").AddComponent<Slider> ();
+		lever.sl.maxValue = 100;
 		GameObject helicopter = Scene.Make ("helicopter");
 		Heli heli = helicopter.AddComponent<Heli> ();
 		heli.Body = helicopter.AddComponent<Rigidbody> ();
 		heli.rotateSpeed = 90;
-		sliderup lever = Scene.Make ("lever").AddComponent<sliderup> ();
-		lever.sl = Scene.Make ("slider").AddComponent<Slider> ();
-		lever.sl.maxValue = 100;
 		Engine.Step (0.02f);
 		Assert.Equal ("1" + new string ('0', 11), Scene.On (panel.btns));
 		Assert.Equal (1f, Facing (rotor.transform).z);
@@ -57,15 +57,14 @@ public class WorldTests {
 		turn.OnPointerUp (press);
 		Assert.Equal (1f, Facing (helicopter.transform).z, 3);
 
-		ThrottleUp throttle = helicopter.AddComponent<ThrottleUp> ();
-		throttle.OnPointerDown (press);
+		lever.sl.value = 60;
 		Engine.Run (1);
 		Assert.Equal (1f, heli.forwordSpeed, 2);
 		Assert.True (helicopter.transform.position.z > 2);
-		throttle.OnPointerUp (press);
+		lever.sl.value = 50;
 		Engine.Run (0.2f);
 		float z = helicopter.transform.position.z;
-		upwaladown reverse = helicopter.AddComponent<upwaladown> ();
+		down reverse = helicopter.AddComponent<down> ();
 		reverse.OnPointerDown (press);
 		Engine.Run (0.2f);
 		reverse.OnPointerUp (press);
@@ -80,18 +79,6 @@ public class WorldTests {
 		high.gameObject.AddComponent<newww> ().HelicopterModel = high;
 		Engine.Step (0.02f);
 		Assert.Equal (0.5f, high.velocity.y / low.velocity.y, 2);
-
-		down button = helicopter.AddComponent<down> ();
-		button.OnPointerDown (press);
-		Assert.True (down.fly);
-		button.OnPointerUp (press);
-		Assert.False (down.fly);
-		lever.sl.value = 50;
-		Engine.Step (0.02f);
-		Assert.False (sliderup.fly);
-		lever.sl.value = 60;
-		Engine.Step (0.02f);
-		Assert.True (sliderup.fly);
 	}
 
 	// Job 16: landing on "TarrainFinish" shows the success text and hides the controls; 4 s later
