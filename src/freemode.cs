@@ -2,13 +2,9 @@ using UnityEngine;
 
 public class freemode : MonoBehaviour {
 	/// <summary>
-	/// Static, so spawnbus reads it after the load; cleared each time this scene starts.
+	/// Static, so spawnbus reads it after the load; cleared when a level is chosen.
 	/// </summary>
 	public static bool iscarspawn;
-
-	void Start () {
-		iscarspawn = false;
-	}
 
 	/// <summary>
 	/// Free mode plays no level, so the counter is 0.

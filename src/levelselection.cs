@@ -13,6 +13,8 @@ public class levelselection : MonoBehaviour {
 	public void buttonpressed(int level)
 	{
 		counter = level;
+		// A level is no free mode, however the level select was reached.
+		freemode.iscarspawn = false;
 		// The level scene follows this one in build order.
 		Application.LoadLevel (Application.loadedLevel + 1);
 	}

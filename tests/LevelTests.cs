@@ -40,8 +40,7 @@ public class LevelTests {
 		SceneManager.AddScene ("level", () => {
 			stage = Stage (1);
 			Scene.Make ("start", "AmbulancePos").transform.position = new Vector3 (5, 0, 9);
-			GameObject[] buses = { Scene.Prefab ("bus0", "Player"), Scene.Prefab ("bus1", "Player"), Scene.Prefab ("bus2", "Player"), Scene.Prefab ("bus3", "Player") };
-			Scene.Make ("spawner").AddComponent<spawnbus> ().buses = buses;
+			Scene.Make ("spawner").AddComponent<spawnbus> ().buses = Scene.Buses ();
 			levelCamera = Scene.Make ("level camera", "levelcam");
 			intro = Scene.Make ("intro").AddComponent<cameraoff> ();
 			intro.rcc = Scene.Make ("controls");
@@ -136,8 +135,7 @@ public class LevelTests {
 		freemode.iscarspawn = free;
 		SceneManager.AddScene ("level", () => {
 			Scene.Make ("start", "AmbulancePos");
-			GameObject[] buses = { Scene.Prefab ("bus0", "Player"), Scene.Prefab ("bus1", "Player"), Scene.Prefab ("bus2", "Player"), Scene.Prefab ("bus3", "Player") };
-			Scene.Make ("spawner").AddComponent<spawnbus> ().buses = buses;
+			Scene.Make ("spawner").AddComponent<spawnbus> ().buses = Scene.Buses ();
 		});
 		Application.LoadLevel (0);
 		Engine.Step (0.02f);

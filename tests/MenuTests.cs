@@ -142,31 +142,42 @@ public class MenuTests {
 		Assert.Equal (1, Application.loadedLevel);
 	}
 
-	// Job 5: the mode screen opens either level select; free mode sets iscarspawn and counter 0.
+	// Job 5: the mode screen opens either level select; free mode sets iscarspawn and counter 0; a
+	// level chosen after free mode spawns one truck.
 	[Fact]
 	public void ModeScreenOpensTheLevelSelectsAndFreeMode () {
 		Scene.Clear ();
-		foreach (string name in new[] { "level mode", "levelselct", "levelselct 1", "freemode" }) {
+		carselection.loadedVehicle = 3;
+		levelselection levels = null;
+		foreach (string name in new[] { "level mode", "levelselct 1", "freemode" }) {
 			SceneManager.AddScene (name, () => { });
 		}
+		SceneManager.AddScene ("levelselct", () => levels = Scene.Make ("levels").AddComponent<levelselection> ());
+		SceneManager.AddScene ("level", () => {
+			Scene.Make ("start", "AmbulancePos");
+			Scene.Make ("spawner").AddComponent<spawnbus> ().buses = Scene.Buses ();
+		});
 		GameObject screen = Scene.Make ("mode");
 		nextlevelselection next = screen.AddComponent<nextlevelselection> ();
 		freemode free = screen.AddComponent<freemode> ();
-		freemode.iscarspawn = true;
-		levelselection.counter = 5;
-		Engine.Step (0.02f);
-		Assert.False (freemode.iscarspawn);
 		next.buttonpressed ("levelselection");
 		Engine.Step (0.02f);
-		Assert.Equal (1, Application.loadedLevel);
+		Assert.Equal (3, Application.loadedLevel);
 		next.buttonpressed ("levelselection1");
 		Engine.Step (0.02f);
-		Assert.Equal (2, Application.loadedLevel);
+		Assert.Equal (1, Application.loadedLevel);
 		free.buttonpressed ();
 		Engine.Step (0.02f);
-		Assert.Equal (3, Application.loadedLevel);
+		Assert.Equal (2, Application.loadedLevel);
 		Assert.True (freemode.iscarspawn);
 		Assert.Equal (0, levelselection.counter);
+
+		// The level panel's "next" opens the level select straight from free mode.
+		Application.LoadLevel ("levelselct");
+		Engine.Step (0.02f);
+		levels.buttonpressed (2);
+		Engine.Step (0.02f);
+		Assert.Single (GameObject.FindGameObjectsWithTag ("Player"));
 	}
 
 	// Job 6: a cleared level's lock is hidden; a level button sets counter and opens the next scene.

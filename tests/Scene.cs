@@ -44,6 +44,15 @@ static class Scene {
 		return go;
 	}
 
+	// The four truck prefabs that spawnbus picks from.
+	public static GameObject[] Buses () {
+		GameObject[] buses = new GameObject[4];
+		for (int i = 0; i < 4; i++) {
+			buses[i] = Prefab ("bus" + i, "Player");
+		}
+		return buses;
+	}
+
 	// A player's vehicle: tagged "Player", with a Rigidbody.
 	public static GameObject Player () {
 		GameObject go = Make ("truck", "Player");
