@@ -163,7 +163,7 @@ public class LevelTests {
 		return panel;
 	}
 
-	static park Park () {
+	internal static park Park () {
 		Scene.Make ("descam", "descam");
 		Scene.Make ("camera", "MainCamera");
 		Scene.Make ("sound", "sound").AddComponent<AudioListener> ();
@@ -294,11 +294,12 @@ public class LevelTests {
 		Assert.Equal ("497", timer.txt.text);
 	}
 
-	// With no ad service ready, park, bomb, the timer and the water each fall back to StartApp, and
+	// With only StartApp started, park, bomb, the timer and the water each fall back to it, and
 	// each shows once however many frames pass.
 	[Fact]
 	public void AdChainsFallBackToStartAppAndShowOnce () {
 		Scene.Clear ();
+		StartApp.StartAppWrapper.init ();
 		levelselection.counter = 1;
 		GameObject truck = Scene.Player ();
 		park goal = Park ();

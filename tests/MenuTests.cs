@@ -44,13 +44,21 @@ public class MenuTests {
 		Assert.True (Scene.Banner ("defaultBanner"));
 	}
 
-	// With ADSUNLOCK 1 no ad service starts, and the menu still opens after 6 s.
+	// With ADSUNLOCK 1 no ad service starts and the menu still opens after 6 s; then neither the mode
+	// screen, the level's start nor a park win shows an ad or "defaultBanner".
 	[Fact]
 	public void PaidSplashStartsNoAdServiceButStillOpensTheMenu () {
 		Scene.Clear ();
 		PlayerPrefs.SetInt ("ADSUNLOCK", 1);
+		GameObject truck = null;
+		park goal = null;
 		SceneManager.AddScene ("splash", Splash);
-		SceneManager.AddScene ("menu", () => { });
+		SceneManager.AddScene ("level mode", () => Scene.Make ("mode").AddComponent<showads> ());
+		SceneManager.AddScene ("level", () => {
+			truck = Scene.Player ();
+			goal = LevelTests.Park ();
+			Scene.Make ("pause").AddComponent<pause> ().pauseScreen = Scene.Make ("pause panel");
+		});
 		Application.LoadLevel (0);
 		Engine.Run (5.9f);
 		Assert.False (Advertisement.IsReady () || HZInterstitialAd.IsAvailable () || Admob.Instance ().isInterstitialReady ());
@@ -58,6 +66,13 @@ public class MenuTests {
 		Assert.Equal (0, Application.loadedLevel);
 		Engine.Run (0.2f);
 		Assert.Equal (1, Application.loadedLevel);
+
+		Application.LoadLevel ("level");
+		Engine.Run (0.1f);
+		Assert.Empty (Admob.Instance ().banners);
+		Engine.Enter (truck, goal.gameObject);
+		Engine.Run (4.1f);
+		Assert.True (goal.success.activeSelf);
 		Assert.Equal (new[] { 0, 0, 0, 0 }, Scene.AdsShown ());
 	}
 

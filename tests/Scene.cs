@@ -81,6 +81,7 @@ static class Scene {
 		Advertisement.Initialize ("game");
 		HeyzapAds.Start ("publisher", HeyzapAds.FLAG_NO_OPTIONS);
 		HZInterstitialAd.Fetch ();
+		StartAppWrapper.init ();
 		StartAppWrapper.loadAd ();
 	}
 

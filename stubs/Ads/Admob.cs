@@ -1,6 +1,7 @@
 // Stand-in for the AdMob plug-in (namespace admob), an ad service: no network, nothing drawn. It
 // keeps which banners are on screen by name and how many interstitials were shown; an
-// interstitial is ready after initAdmob and loadInterstitial, and showing it uses it up.
+// interstitial is ready after initAdmob and loadInterstitial, and showing it uses it up. The plain
+// banner's unit id comes from initAdmob, so it shows only after it; a native banner has its own.
 using System.Collections.Generic;
 
 namespace admob {
@@ -58,7 +59,9 @@ namespace admob {
 		}
 
 		public void showBannerRelative (AdSize size, AdPosition position, int marginY, string name) {
-			banners.Add (name);
+			if (initialized) {
+				banners.Add (name);
+			}
 		}
 
 		public void showNativeBannerRelative (AdSize size, AdPosition position, int marginY, string adUnitId, string name) {

@@ -1,22 +1,23 @@
 // Stand-in for the StartApp SDK (namespace StartApp), an ad service: no network, nothing drawn. An
-// ad is ready after loadAd; showing it uses it up and counts.
+// ad is ready after init and loadAd; showing it uses it up and counts.
 namespace StartApp {
 
 	public class StartAppWrapper {
-		static bool loaded;
+		static bool started, loaded;
 		public static int shown;
 
 		internal static void Reset () {
+			started = false;
 			loaded = false;
 			shown = 0;
 		}
 
-		// Nothing to set up here.
 		public static void init () {
+			started = true;
 		}
 
 		public static void loadAd () {
-			loaded = true;
+			loaded = started;
 		}
 
 		public static void showAd () {
