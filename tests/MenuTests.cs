@@ -163,6 +163,7 @@ public class MenuTests {
 	public void ModeScreenOpensTheLevelSelectsAndFreeMode () {
 		Scene.Clear ();
 		carselection.loadedVehicle = 3;
+		levelselection.counter = 5;
 		levelselection levels = null;
 		foreach (string name in new[] { "level mode", "levelselct 1", "freemode" }) {
 			SceneManager.AddScene (name, () => { });
