@@ -152,7 +152,7 @@ public class LevelTests {
 		Assert.Equal (new[] { "bus0(Clone)" }, Spawned (0, 11, true));
 	}
 
-	static failedlevel Panel () {
+	internal static failedlevel Panel () {
 		failedlevel panel = Scene.Make ("panel").AddComponent<failedlevel> ();
 		panel.music = Scene.Make ("music");
 		panel.music.AddComponent<AudioSource> ();

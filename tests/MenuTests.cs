@@ -228,11 +228,7 @@ public class MenuTests {
 		for (int level = 1; level <= 20; level++) {
 			Scene.Clear ();
 			levelselection.counter = level;
-			failedlevel panel = Scene.Make ("panel").AddComponent<failedlevel> ();
-			panel.music = Scene.Make ("music");
-			panel.music.AddComponent<AudioSource> ();
-			panel.soundplayoff = Scene.Many ("sound", 2);
-			panel.loding = Scene.Make ("loading");
+			failedlevel panel = LevelTests.Panel ();
 			Engine.Step (0.02f);
 			panel.button ("next");
 			unlocking locks = Scene.Make ("levels").AddComponent<unlocking> ();
