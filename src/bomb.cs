@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// Hazard trigger: when the player drives in, the car is frozen, explosion prefabs spawn and a
-/// crash banner shows; four seconds later one interstitial is shown and the fail screen follows.
+/// crash banner shows; four seconds later one interstitial is shown, unless ADSUNLOCK is set, and
+/// the fail screen follows.
 /// </summary>
 public class bomb : MonoBehaviour
 {
@@ -60,39 +61,43 @@ public class bomb : MonoBehaviour
                     // Delayed half a second so the fail screen appears after the ad call has
                     // started.
                     Invoke("failedlevel", .5f);
-                    admob.Admob.Instance().showBannerRelative(admob.AdSize.leftbaner, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
-                    // Networks are tried in a fixed order and only the first ready one shows, so
-                    // one crash gives at most one interstitial.
-                    if (Heyzap.HZInterstitialAd.IsAvailable())
+                    // No ad once ADSUNLOCK is set, as in AdInitialization.
+                    if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
                     {
+                        admob.Admob.Instance().showBannerRelative(admob.AdSize.leftbaner, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
+                        // Networks are tried in a fixed order and only the first ready one shows, so
+                        // one crash gives at most one interstitial.
+                        if (Heyzap.HZInterstitialAd.IsAvailable())
+                        {
 
-                        Heyzap.HZInterstitialAd.fetch();
-                        Heyzap.HZInterstitialAd.show();
+                            Heyzap.HZInterstitialAd.fetch();
+                            Heyzap.HZInterstitialAd.show();
+                        }
+
+                        else if (UnityEngine.Advertisements.Advertisement.IsReady())
+                        {
+
+                            UnityEngine.Advertisements.Advertisement.Show();
+                        }
+
+                        else if (admob.Admob.Instance().isInterstitialReady())
+                        {
+
+                            admob.Admob.Instance().showInterstitial();
+                            // Loading after showing keeps the next AdMob interstitial ready for a
+                            // later crash.
+                            admob.Admob.Instance().loadInterstitial();
+                        }
+
+                        else
+                        {
+
+                            StartApp.StartAppWrapper.loadAd();
+                            StartApp.StartAppWrapper.showAd();
+                        }
+                        // The banner shown above is removed in the same frame.
+                        admob.Admob.Instance().removeBanner("defaultBanner");
                     }
-
-                    else if (UnityEngine.Advertisements.Advertisement.IsReady())
-                    {
-
-                        UnityEngine.Advertisements.Advertisement.Show();
-                    }
-
-                    else if (admob.Admob.Instance().isInterstitialReady())
-                    {
-
-                        admob.Admob.Instance().showInterstitial();
-                        // Loading after showing keeps the next AdMob interstitial ready for a
-                        // later crash.
-                        admob.Admob.Instance().loadInterstitial();
-                    }
-
-                    else
-                    {
-
-                        StartApp.StartAppWrapper.loadAd();
-                        StartApp.StartAppWrapper.showAd();
-                    }
-                    // The banner shown above is removed in the same frame.
-                    admob.Admob.Instance().removeBanner("defaultBanner");
                     ads = true;
                 }
             }

@@ -39,26 +39,29 @@ public class park : MonoBehaviour {
 				// passing the timer check.
 				if(!ads) {
 
-					admob.Admob.Instance().showBannerRelative(admob.AdSize.leftbaner, admob.AdPosition.BOTTOM_LEFT, 0 , "defaultBanner");
-					// Networks are tried in order and only the first one ready is shown; StartApp
-					// is the fallback when none report ready.
-					if(UnityEngine.Advertisements.Advertisement.IsReady()) {
-						UnityEngine.Advertisements.Advertisement.Show();
+					// No ad once ADSUNLOCK is set, as in AdInitialization.
+					if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
+						admob.Admob.Instance().showBannerRelative(admob.AdSize.leftbaner, admob.AdPosition.BOTTOM_LEFT, 0 , "defaultBanner");
+						// Networks are tried in order and only the first one ready is shown; StartApp
+						// is the fallback when none report ready.
+						if(UnityEngine.Advertisements.Advertisement.IsReady()) {
+							UnityEngine.Advertisements.Advertisement.Show();
 						
-					}else if(Heyzap.HZInterstitialAd.IsAvailable()){
-						Heyzap.HZInterstitialAd.fetch();
-						Heyzap.HZInterstitialAd.show();
+						}else if(Heyzap.HZInterstitialAd.IsAvailable()){
+							Heyzap.HZInterstitialAd.fetch();
+							Heyzap.HZInterstitialAd.show();
 
-					}else  if(admob.Admob.Instance().isInterstitialReady()){
-						admob.Admob.Instance().showInterstitial();
-						admob.Admob.Instance().loadInterstitial();
+						}else  if(admob.Admob.Instance().isInterstitialReady()){
+							admob.Admob.Instance().showInterstitial();
+							admob.Admob.Instance().loadInterstitial();
+						}
+						else{
+							StartApp.StartAppWrapper.loadAd();
+							StartApp.StartAppWrapper.showAd();
+						}
+						// The banner shown just above is removed in the same frame.
+						admob.Admob.Instance().removeBanner("defaultBanner");
 					}
-					else{
-						StartApp.StartAppWrapper.loadAd();
-						StartApp.StartAppWrapper.showAd();
-					}
-					// The banner shown just above is removed in the same frame.
-					admob.Admob.Instance().removeBanner("defaultBanner");
 					
 					
 				

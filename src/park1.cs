@@ -32,22 +32,25 @@ public class park1 : MonoBehaviour {
 				succestext.SetActive(false);
 				// Guarded by ads so the native banner and interstitial run only once.
 				if(!ads) {
-					admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280, 225), admob.AdPosition.BOTTOM_LEFT, 0 , "YOUR_ADMOB_NATIVE_AD_UNIT_ID_1","Native2");
+					// No ad once ADSUNLOCK is set, as in AdInitialization.
+					if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
+						admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280, 225), admob.AdPosition.BOTTOM_LEFT, 0 , "YOUR_ADMOB_NATIVE_AD_UNIT_ID_1","Native2");
 					
-						if(UnityEngine.Advertisements.Advertisement.IsReady()) {
-						UnityEngine.Advertisements.Advertisement.Show();
+							if(UnityEngine.Advertisements.Advertisement.IsReady()) {
+							UnityEngine.Advertisements.Advertisement.Show();
 						
-					}else if(Heyzap.HZInterstitialAd.IsAvailable()){
-						Heyzap.HZInterstitialAd.fetch();
-						Heyzap.HZInterstitialAd.show();
+						}else if(Heyzap.HZInterstitialAd.IsAvailable()){
+							Heyzap.HZInterstitialAd.fetch();
+							Heyzap.HZInterstitialAd.show();
 						
-					}else  if(admob.Admob.Instance().isInterstitialReady()){
-						admob.Admob.Instance().showInterstitial();
-						admob.Admob.Instance().loadInterstitial();
-					}
-					else{
-						StartApp.StartAppWrapper.loadAd();
-						StartApp.StartAppWrapper.showAd();
+						}else  if(admob.Admob.Instance().isInterstitialReady()){
+							admob.Admob.Instance().showInterstitial();
+							admob.Admob.Instance().loadInterstitial();
+						}
+						else{
+							StartApp.StartAppWrapper.loadAd();
+							StartApp.StartAppWrapper.showAd();
+						}
 					}
 				
 					

@@ -8,7 +8,10 @@ public class pause : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.TOP_CENTER, 0 , "defaultBanner");
+		// No ad once ADSUNLOCK is set, as in AdInitialization.
+		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
+			admob.Admob.Instance().showBannerRelative(admob.AdSize.SmartBanner, admob.AdPosition.TOP_CENTER, 0 , "defaultBanner");
+		}
 		istru = false;
 		pauseScreen.SetActive(false);
 		plyr =GameObject.FindGameObjectWithTag("Player");
@@ -24,7 +27,8 @@ public class pause : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Sets the static pause flags before showing the pause screen and a single interstitial.
+	/// Sets the static pause flags before showing the pause screen and, unless ADSUNLOCK is set, a
+	/// single interstitial.
 	/// </summary>
 	public void PauseButton(){
 
@@ -36,26 +40,29 @@ public class pause : MonoBehaviour {
 
 
 		pauseScreen.SetActive(true);
-		admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280, 225), admob.AdPosition.BOTTOM_LEFT, 0 , "YOUR_ADMOB_NATIVE_AD_UNIT_ID_1","Native2");
+		// No ad once ADSUNLOCK is set, as in AdInitialization.
+		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
+			admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280, 225), admob.AdPosition.BOTTOM_LEFT, 0 , "YOUR_ADMOB_NATIVE_AD_UNIT_ID_1","Native2");
 		
-		if(UnityEngine.Advertisements.Advertisement.IsReady()) {
+			if(UnityEngine.Advertisements.Advertisement.IsReady()) {
 			
 			
-			UnityEngine.Advertisements.Advertisement.Show();
+				UnityEngine.Advertisements.Advertisement.Show();
 			
 			
-		}else if(Heyzap.HZInterstitialAd.IsAvailable()){
-			Heyzap.HZInterstitialAd.fetch();
-			Heyzap.HZInterstitialAd.show();
+			}else if(Heyzap.HZInterstitialAd.IsAvailable()){
+				Heyzap.HZInterstitialAd.fetch();
+				Heyzap.HZInterstitialAd.show();
 			
-		}else  if(admob.Admob.Instance().isInterstitialReady()){
-			admob.Admob.Instance().showInterstitial();
-			admob.Admob.Instance().loadInterstitial();
-		}
-		else{
+			}else  if(admob.Admob.Instance().isInterstitialReady()){
+				admob.Admob.Instance().showInterstitial();
+				admob.Admob.Instance().loadInterstitial();
+			}
+			else{
 			
-			StartApp.StartAppWrapper.loadAd();
-			StartApp.StartAppWrapper.showAd();
+				StartApp.StartAppWrapper.loadAd();
+				StartApp.StartAppWrapper.showAd();
+			}
 		}
 
 		rcc.SetActive(false);

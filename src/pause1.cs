@@ -38,23 +38,26 @@ public class pause1 : MonoBehaviour {
 		
 		
 		pauseScreen.SetActive(true);
-		admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280, 225), admob.AdPosition.BOTTOM_LEFT, 0 , "YOUR_ADMOB_NATIVE_AD_UNIT_ID_2","Native2");
+		// No ad once ADSUNLOCK is set, as in AdInitialization.
+		if (PlayerPrefs.GetInt ("ADSUNLOCK") == 0) {
+			admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280, 225), admob.AdPosition.BOTTOM_LEFT, 0 , "YOUR_ADMOB_NATIVE_AD_UNIT_ID_2","Native2");
 		
-		if(UnityEngine.Advertisements.Advertisement.IsReady()) {
-			UnityEngine.Advertisements.Advertisement.Show();
+			if(UnityEngine.Advertisements.Advertisement.IsReady()) {
+				UnityEngine.Advertisements.Advertisement.Show();
 			
-		}else if(Heyzap.HZInterstitialAd.IsAvailable()){
-			Heyzap.HZInterstitialAd.fetch();
-			Heyzap.HZInterstitialAd.show();
+			}else if(Heyzap.HZInterstitialAd.IsAvailable()){
+				Heyzap.HZInterstitialAd.fetch();
+				Heyzap.HZInterstitialAd.show();
 			
-		}else  if(admob.Admob.Instance().isInterstitialReady()){
-			admob.Admob.Instance().showInterstitial();
-			admob.Admob.Instance().loadInterstitial();
-		}
-		else{
+			}else  if(admob.Admob.Instance().isInterstitialReady()){
+				admob.Admob.Instance().showInterstitial();
+				admob.Admob.Instance().loadInterstitial();
+			}
+			else{
 			
-			StartApp.StartAppWrapper.loadAd();
-			StartApp.StartAppWrapper.showAd();
+				StartApp.StartAppWrapper.loadAd();
+				StartApp.StartAppWrapper.showAd();
+			}
 		}
 
 		rcc.SetActive(false);

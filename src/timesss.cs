@@ -3,8 +3,8 @@ using UnityEngine.UI;
 
 
 /// <summary>
-/// Per-level countdown; at zero it shows the crash screen, then the failed screen and a full-screen
-/// ad.
+/// Per-level countdown; at zero it shows the crash screen, then the failed screen and, unless
+/// ADSUNLOCK is set, a full-screen ad.
 /// </summary>
 public class timesss : MonoBehaviour {
     public float mytime;
@@ -173,47 +173,51 @@ public class timesss : MonoBehaviour {
                     Invoke("failedlevel", 0.5f);
 
 
-                    admob.Admob.Instance().showBannerRelative(admob.AdSize.leftbaner, admob.AdPosition.BOTTOM_LEFT,0, "defaultBanner");
-                    // Tries Heyzap first, then Unity Ads, then an AdMob interstitial, and
-                    // otherwise StartApp.
-                    if (Heyzap.HZInterstitialAd.IsAvailable())
+                    // No ad once ADSUNLOCK is set, as in AdInitialization.
+                    if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
                     {
-                        Heyzap.HZInterstitialAd.fetch();
-                        Heyzap.HZInterstitialAd.show();
+                        admob.Admob.Instance().showBannerRelative(admob.AdSize.leftbaner, admob.AdPosition.BOTTOM_LEFT,0, "defaultBanner");
+                        // Tries Heyzap first, then Unity Ads, then an AdMob interstitial, and
+                        // otherwise StartApp.
+                        if (Heyzap.HZInterstitialAd.IsAvailable())
+                        {
+                            Heyzap.HZInterstitialAd.fetch();
+                            Heyzap.HZInterstitialAd.show();
 
-                    }
+                        }
 
 
-                    else
+                        else
 
                   
-              if ( UnityEngine.Advertisements.Advertisement.IsReady())
-                    {
+                  if ( UnityEngine.Advertisements.Advertisement.IsReady())
+                        {
 
-                        UnityEngine.Advertisements.Advertisement.Show();
+                            UnityEngine.Advertisements.Advertisement.Show();
+                        }
+
+
+
+
+
+                        else if (admob.Admob.Instance().isInterstitialReady())
+                        {
+
+                            admob.Admob.Instance().showInterstitial();
+                            // Loads the next interstitial straight after showing this one.
+                            admob.Admob.Instance().loadInterstitial();
+
+                        }
+
+                        else
+
+                        {
+                            StartApp.StartAppWrapper.loadAd();
+                            StartApp.StartAppWrapper.showAd();
+
+                        }
+                        admob.Admob.Instance().removeBanner("defaultBanner");
                     }
-
-
-
-
-
-                    else if (admob.Admob.Instance().isInterstitialReady())
-                    {
-
-                        admob.Admob.Instance().showInterstitial();
-                        // Loads the next interstitial straight after showing this one.
-                        admob.Admob.Instance().loadInterstitial();
-
-                    }
-
-                    else
-
-                    {
-                        StartApp.StartAppWrapper.loadAd();
-                        StartApp.StartAppWrapper.showAd();
-
-                    }
-                    admob.Admob.Instance().removeBanner("defaultBanner");
                     ads = true;
 
                 }

@@ -42,45 +42,49 @@ public class waterfinish : MonoBehaviour {
                 if (ads == false)
                 {
                     Invoke("failedlevel",0.5f);
-                    // Shows a 280 by 225 native banner named "Native2", which removeads later
-                    // removes.
-                    admob.Admob.Instance()
-                        .showNativeBannerRelative(new admob.AdSize(280, 225), admob.AdPosition.BOTTOM_LEFT, 0, "YOUR_ADMOB_NATIVE_AD_UNIT_ID", "Native2");
+                    // No ad once ADSUNLOCK is set, as in AdInitialization.
+                    if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
+                    {
+                        // Shows a 280 by 225 native banner named "Native2", which removeads later
+                        // removes.
+                        admob.Admob.Instance()
+                            .showNativeBannerRelative(new admob.AdSize(280, 225), admob.AdPosition.BOTTOM_LEFT, 0, "YOUR_ADMOB_NATIVE_AD_UNIT_ID", "Native2");
                     
                 
-            // Tries Heyzap first, then Unity Ads, then an AdMob interstitial, and otherwise
-            // StartApp.
-            if (Heyzap.HZInterstitialAd.IsAvailable())
-            {
-                Heyzap.HZInterstitialAd.fetch();
-                Heyzap.HZInterstitialAd.show();
+                // Tries Heyzap first, then Unity Ads, then an AdMob interstitial, and otherwise
+                // StartApp.
+                if (Heyzap.HZInterstitialAd.IsAvailable())
+                {
+                    Heyzap.HZInterstitialAd.fetch();
+                    Heyzap.HZInterstitialAd.show();
 
-            }
+                }
 
-            else
-        if ( UnityEngine.Advertisements.Advertisement.IsReady())
-            {
+                else
+            if ( UnityEngine.Advertisements.Advertisement.IsReady())
+                {
 
-                UnityEngine.Advertisements.Advertisement.Show();
-            }
-
-
+                    UnityEngine.Advertisements.Advertisement.Show();
+                }
 
 
 
-            else if (admob.Admob.Instance().isInterstitialReady())
-            {
 
-                admob.Admob.Instance().showInterstitial();
-                admob.Admob.Instance().loadInterstitial();
 
-            }
-            else
-            {
-                StartApp.StartAppWrapper.loadAd();
-                StartApp.StartAppWrapper.showAd();
+                else if (admob.Admob.Instance().isInterstitialReady())
+                {
 
-            }
+                    admob.Admob.Instance().showInterstitial();
+                    admob.Admob.Instance().loadInterstitial();
+
+                }
+                else
+                {
+                    StartApp.StartAppWrapper.loadAd();
+                    StartApp.StartAppWrapper.showAd();
+
+                }
+                    }
             ads = true;
         }
         // Repeats every frame after the first second; the "sound" object's listener keeps audio

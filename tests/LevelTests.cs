@@ -321,6 +321,49 @@ public class LevelTests {
 		Assert.Equal (new[] { 0, 0, 0, 4 }, Scene.AdsShown ());
 	}
 
+	// Ads removed mid-play (ADSUNLOCK 1 once the services are ready): the mode screen, the level's
+	// start, park, bomb, the timer, the water, the helicopter landing and both pauses show no ad.
+	[Fact]
+	public void NoAdShowsOnceAdsAreRemoved () {
+		Scene.Clear ();
+		Scene.ReadyAds ();
+		PlayerPrefs.SetInt ("ADSUNLOCK", 1);
+		levelselection.counter = 1;
+		Scene.Make ("mode").AddComponent<showads> ();
+		Scene.Make ("lights", "rpm");
+		GameObject truck = Scene.Player ();
+		park goal = Park ();
+		bomb hazard = Bomb ();
+		Timer ();
+		waterfinish water = Scene.Make ("water").AddComponent<waterfinish> ();
+		water.gameover = Scene.Make ("water failed");
+		water.crashed = Scene.Make ("water crash");
+		water.rcc = goal.rcc;
+		park1 landing = Scene.Make ("helicopter").AddComponent<park1> ();
+		landing.success = Scene.Make ("landing success");
+		landing.succestext = Scene.Make ("landing text");
+		landing.helicanvas = Scene.Make ("helicopter controls");
+		GameObject ground = Scene.Make ("ground", "TarrainFinish");
+		pause menu = Scene.Make ("pause").AddComponent<pause> ();
+		menu.pauseScreen = Scene.Make ("pause screen");
+		menu.rcc = goal.rcc;
+		pause1 lightsMenu = Scene.Make ("pause1").AddComponent<pause1> ();
+		lightsMenu.pauseScreen = Scene.Make ("pause1 screen");
+		lightsMenu.rcc = goal.rcc;
+		Engine.Step (0.02f);
+		Assert.Empty (Admob.Instance ().banners);
+		Engine.Enter (truck, goal.gameObject);
+		Engine.Enter (truck, hazard.gameObject);
+		Engine.Enter (truck, water.gameObject);
+		Engine.Collide (landing.gameObject, ground);
+		Engine.Run (305);
+		menu.PauseButton ();
+		lightsMenu.PauseButton ();
+		Assert.Equal ("1111", Scene.On (goal.success, hazard.failed, water.gameover, landing.success));
+		Assert.Equal (new[] { 0, 0, 0, 0 }, Scene.AdsShown ());
+		Assert.Empty (Admob.Instance ().banners);
+	}
+
 	static bomb Bomb () {
 		bomb hazard = Scene.Make ("bomb").AddComponent<bomb> ();
 		hazard.gameObject.AddComponent<BoxCollider> ();
