@@ -48,6 +48,7 @@ public class buscamera : MonoBehaviour
         if (other.gameObject.tag == "Player")
         {
             istru = true;
+            timer = 0;
             Debug.Log("collided" + this.gameObject);
             player[0].SetActive(true);
         }

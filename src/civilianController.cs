@@ -61,9 +61,8 @@ public class civilianController : MonoBehaviour
             // depends on that frame.
             step = speed * Time.deltaTime;
             target = targetObj.transform;
-            // istarget stays false, so this setup, the lookup and the animation trigger repeat on
-            // every call.
-            istarget = false;
+            // istarget closes the guard, so the lookup and the animation trigger run only once.
+            istarget = true;
         }
          transform.position = Vector3.MoveTowards(transform.position, target.position,step);
          // Within 0.8 units the passenger counts as boarded.
@@ -82,7 +81,7 @@ public class civilianController : MonoBehaviour
             anim.SetTrigger("go");
             step = speed * Time.deltaTime;
             target = targetObj.transform;
-            istarget = false;
+            istarget = true;
         }
         transform.position = Vector3.MoveTowards(transform.position, target.position,step);
         if (Vector3.Distance(target.position, transform.position) < .8f)
@@ -100,7 +99,7 @@ public class civilianController : MonoBehaviour
             anim.SetTrigger("go");
             step = speed * Time.deltaTime;
             target = targetObj.transform;
-            istarget = false;
+            istarget = true;
         }
           transform.position = Vector3.MoveTowards(transform.position, target.position,step);
          if (Vector3.Distance(target.position, transform.position) < .8f)
@@ -117,7 +116,7 @@ public class civilianController : MonoBehaviour
             anim.SetTrigger("go");
             step = speed * Time.deltaTime;
             target = targetObj.transform;
-            istarget = false;
+            istarget = true;
         }
          transform.position = Vector3.MoveTowards(transform.position, target.position,step);
          if (Vector3.Distance(target.position, transform.position) < .8f)

@@ -19,11 +19,12 @@ public class wah : MonoBehaviour {
             timee += Time.deltaTime;
             
             anim.SetTrigger("ok");
-            // The timer is never reset, so later activations clear the flag on the next frame.
+            // The timer restarts as the flag clears, so a later activation runs six seconds too.
             if (timee > 6)
             {
 
                 locksop.istrue = false;
+                timee = 0;
             }
         }
 
