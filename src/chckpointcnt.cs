@@ -15,7 +15,7 @@ public class chckpointcnt : MonoBehaviour {
     {
         // Counts the objects still left, so the figure drops as checkpoints are destroyed.
         chkpints=GameObject.FindGameObjectsWithTag("point");
-        txt.text = string.Empty + chkpints.Length;
+        txt.text = "" + chkpints.Length;
 
 
     }

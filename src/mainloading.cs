@@ -18,7 +18,7 @@ public class mainloading : MonoBehaviour {
 		speed += Time.deltaTime*40 ;
 		// The value is truncated to a whole number so the label shows integer percentages.
 		changeText = (int)speed;
-		sl.value = (float)changeText;
+		sl.value = changeText;
 		mytex.text = sl.value + "%";
 
 

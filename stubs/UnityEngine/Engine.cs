@@ -215,7 +215,7 @@ namespace UnityEngine {
 		}
 
 		static void Tell (GameObject to, GameObject other, string message) {
-			object arg = message == "OnCollisionEnter" ? new Collision (other) : (object)(other.GetComponent<Collider> () ?? other.AddComponent<Collider> ());
+			object arg = message == "OnCollisionEnter" ? new Collision (other) : other.GetComponent<Collider> () ?? other.AddComponent<Collider> ();
 			foreach (MonoBehaviour script in Scripts (to)) {
 				if (script.awoken) {
 					Send (script, message, arg);
