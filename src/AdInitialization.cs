@@ -6,9 +6,6 @@ using UnityEngine.Advertisements;
 
 public class AdInitialization : MonoBehaviour
 {
-	public AdInitialization()
-	{
-	}
 	public static bool SplAdmob = false;
 
 	void Awake ()

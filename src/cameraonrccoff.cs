@@ -6,10 +6,6 @@ using UnityEngine;
 public class cameraonrccoff : MonoBehaviour
 {
 // Use this for initialization
-public cameraonrccoff()
-  {
-   
-   }
 	void Start ()
   {
 	}

@@ -1,10 +1,8 @@
 using UnityEngine;
 
+/// <summary>
+/// Empty component.
+/// </summary>
 public class pickingSawari : MonoBehaviour
 {
-	
-	/// <summary>
-	/// Empty component with only a default constructor.
-	/// </summary>
-	public pickingSawari () {}
 }

@@ -1,12 +1,10 @@
 using UnityEngine;
 
+/// <summary>
+/// Empty component; Start and Update do nothing.
+/// </summary>
 public class playtoselection : MonoBehaviour
 {
-	/// <summary>
-	/// Empty component; constructor, Start and Update do nothing.
-	/// </summary>
-	public playtoselection (){}
-
 	void Start ()
 	{
 	}
