@@ -23,7 +23,7 @@ public class LevelTests {
 		return transform.rotation * Vector3.forward;
 	}
 
-	// Job 7: level 1 shows stage 1, spawns the chosen truck at "AmbulancePos", holds the camera,
+	// Level 1 shows stage 1, spawns the chosen truck at "AmbulancePos", holds the camera,
 	// controls and parking target back, hides the panels, aims at "park" and freezes the doors.
 	[Fact]
 	public void LevelOneSetsUpTheStageTruckCamerasAndDoors () {
@@ -175,7 +175,7 @@ public class LevelTests {
 		return goal;
 	}
 
-	// Job 8: parking freezes the truck and shows the success text; 4 s later one ad and the
+	// Parking freezes the truck and shows the success text; 4 s later one ad and the
 	// success panel; "next" saves the level's key and opens the level select after 1 s.
 	[Fact]
 	public void ParkingWinsAndNextSavesTheLevel () {
@@ -212,7 +212,7 @@ public class LevelTests {
 		Assert.Equal (1, Application.loadedLevel);
 	}
 
-	// Job 9: a pickup touched by the Player goes and counts; the text shows the "point"s left.
+	// A pickup touched by the Player goes and counts; the text shows the "point"s left.
 	[Fact]
 	public void CheckpointsGoWhenTouchedAndTheCountDrops () {
 		Scene.Clear ();
@@ -244,7 +244,7 @@ public class LevelTests {
 		return timer;
 	}
 
-	// Job 10: the time counts down; at 0 the crash panel and no banner; 4 s later one ad (Heyzap
+	// The time counts down; at 0 the crash panel and no banner; 4 s later one ad (Heyzap
 	// first), the failed panel 0.5 s after, camera off, "sound" listener on, controls off.
 	[Fact]
 	public void TimeOutCrashesThenFailsWithOneAd () {
@@ -377,7 +377,7 @@ public class LevelTests {
 		return hazard;
 	}
 
-	// Job 11: the bomb freezes the truck, spawns both explosions, shuts its collider, shows the crash
+	// The bomb freezes the truck, spawns both explosions, shuts its collider, shows the crash
 	// panel and plays the sound; 4 s later one ad (Heyzap first) and the failed panel.
 	[Fact]
 	public void BombExplodesThenFailsWithOneAd () {
@@ -418,7 +418,7 @@ public class LevelTests {
 		Assert.Equal (new[] { 0, 0, 0, 0 }, Scene.AdsShown ());
 	}
 
-	// Job 12: water takes the controls and shows the crash panel; 1 s later one ad, the failed panel
+	// Water takes the controls and shows the crash panel; 1 s later one ad, the failed panel
 	// 0.5 s after. Leaving the sphere shows game over.
 	[Fact]
 	public void WaterFailsTheLevelAndLeavingTheAreaEndsIt () {
@@ -448,7 +448,7 @@ public class LevelTests {
 		Assert.True (area.gameover.activeSelf);
 	}
 
-	// Job 13: the rewarded video shows only when ready; Finished revives, Skipped changes nothing.
+	// The rewarded video shows only when ready; Finished revives, Skipped changes nothing.
 	[Fact]
 	public void RewardedVideoRevivesOnlyWhenFinished () {
 		Scene.Clear ();
@@ -480,7 +480,7 @@ public class LevelTests {
 		Assert.Equal (1, Time.timeScale);
 	}
 
-	// Job 14: the level-end panel goes to the menu or replays, switches the music and the steering
+	// The level-end panel goes to the menu or replays, switches the music and the steering
 	// mode, and resumes; tilt and leftandrightbutton swap their buttons.
 	[Fact]
 	public void LevelPanelButtonsLoadSwitchAndResume () {
@@ -549,7 +549,7 @@ public class LevelTests {
 		Assert.Equal (0, Application.loadedLevel);
 	}
 
-	// Job 15: pause stops the timer, takes the controls, shows the pause panel, the native banner and
+	// Pause stops the timer, takes the controls, shows the pause panel, the native banner and
 	// one ad, and keeps the Player frozen; pause1 switches the rpm lights 9 s after start.
 	[Fact]
 	public void PauseShowsThePanelAndAnAdAndKeepsThePlayerFrozen () {

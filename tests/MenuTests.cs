@@ -18,7 +18,7 @@ public class MenuTests {
 		canvas.AddComponent<AdInitialization> ();
 	}
 
-	// Job 1: the bar fills 40 a second up to 100%; the ad services start and the AdMob
+	// The bar fills 40 a second up to 100%; the ad services start and the AdMob
 	// interstitial shows; after 6 s the next scene opens without "defaultBanner".
 	[Fact]
 	public void SplashFillsTheBarShowsAnAdAndOpensTheMenu () {
@@ -76,7 +76,7 @@ public class MenuTests {
 		Assert.Equal (new[] { 0, 0, 0, 0 }, Scene.AdsShown ());
 	}
 
-	// Job 2: the menu music plays at start; "soundon" stops it and swaps the buttons, "soundoff"
+	// The menu music plays at start; "soundon" stops it and swaps the buttons, "soundoff"
 	// plays it again.
 	[Fact]
 	public void MenuMusicButtonsStopAndPlayTheMusic () {
@@ -96,7 +96,7 @@ public class MenuTests {
 		Assert.Equal ("10", Scene.On (sound.soundsbutton));
 	}
 
-	// Job 3: next and back step the truck 0..3; only the chosen truck shows, and select shows for
+	// Next and back step the truck 0..3; only the chosen truck shows, and select shows for
 	// truck 0 and for a truck whose key is 1.
 	[Fact]
 	public void TruckChooserStepsTheTruckAndShowsSelectOrUnlock () {
@@ -140,7 +140,7 @@ public class MenuTests {
 		Assert.Equal ("10", Scene.On (unlock.select, unlock.unlock));
 	}
 
-	// Job 4: select plays the tap sound, shows the loading panel and opens "level mode".
+	// Select plays the tap sound, shows the loading panel and opens "level mode".
 	[Fact]
 	public void SelectPlaysTheTapShowsLoadingAndOpensTheModeScreen () {
 		Scene.Clear ();
@@ -157,7 +157,7 @@ public class MenuTests {
 		Assert.Equal (1, Application.loadedLevel);
 	}
 
-	// Job 5: the mode screen opens either level select; free mode sets iscarspawn and counter 0; a
+	// The mode screen opens either level select; free mode sets iscarspawn and counter 0; a
 	// level chosen after free mode spawns one truck.
 	[Fact]
 	public void ModeScreenOpensTheLevelSelectsAndFreeMode () {
@@ -196,7 +196,7 @@ public class MenuTests {
 		Assert.Single (GameObject.FindGameObjectsWithTag ("Player"));
 	}
 
-	// Job 6: a cleared level's lock is hidden; a level button sets counter and opens the next scene.
+	// A cleared level's lock is hidden; a level button sets counter and opens the next scene.
 	[Fact]
 	public void LevelSelectHidesClearedLocksAndOpensTheChosenLevel () {
 		Scene.Clear ();

@@ -8,7 +8,7 @@ public class WorldTests {
 		return transform.rotation * Vector3.forward;
 	}
 
-	// Job 16: start shows the controls and turns the rotor; held buttons climb (gravity off),
+	// start shows the controls and turns the rotor; held buttons climb (gravity off),
 	// descend and turn; the throttle above 50 speeds forward, at 50 slows to a stop; held down
 	// backs; newww pushes less with height.
 	[Fact]
@@ -81,7 +81,7 @@ public class WorldTests {
 		Assert.Equal (0.5f, high.velocity.y / low.velocity.y, 2);
 	}
 
-	// Job 16: landing on "TarrainFinish" shows the success text and hides the controls; 4 s later
+	// Landing on "TarrainFinish" shows the success text and hides the controls; 4 s later
 	// one ad, the native banner and the success panel.
 	[Fact]
 	public void HelicopterLandingWins () {
@@ -107,7 +107,7 @@ public class WorldTests {
 		Assert.True (Scene.Banner ("Native2"));
 	}
 
-	// Job 17: at the stop the passenger camera shows; the passengers walk in turn to
+	// At the stop the passenger camera shows; the passengers walk in turn to
 	// "PassengerTarget" and board, the player shows again and the fourth hides the dummy; the camera
 	// goes off after 9 s. walktosit shows a soldier more for each "Finish".
 	[Fact]
@@ -164,7 +164,7 @@ public class WorldTests {
 		Assert.Empty (GameObject.FindGameObjectsWithTag ("Finish"));
 	}
 
-	// Job 18: boxess freezes the Player, shows the box, hides the box road and enables park; carload
+	// boxess freezes the Player, shows the box, hides the box road and enables park; carload
 	// swaps the Player for the car and trailer; the "alone" trigger swaps the trailer for the truck
 	// and shows the park, and success 4 s later.
 	[Fact]
@@ -214,7 +214,7 @@ public class WorldTests {
 		Assert.True (tanker.success.activeSelf);
 	}
 
-	// Job 19: the finish removes the truck and spawns the explosion; locksop plays "ok" for 6 s; the
+	// The finish removes the truck and spawns the explosion; locksop plays "ok" for 6 s; the
 	// door's animator runs once the Player enters.
 	[Fact]
 	public void FinishGateAndDoorAnswerThePlayer () {
@@ -252,7 +252,7 @@ public class WorldTests {
 		Assert.NotEmpty (GameObject.FindGameObjectsWithTag ("fx"));
 	}
 
-	// Job 20: water scrolls half a texture a second; objects spin, orbit and keep fading to Idle; the
+	// Water scrolls half a texture a second; objects spin, orbit and keep fading to Idle; the
 	// timed ones remove themselves after their timer, 5 s, 9 s and 5 s.
 	[Fact]
 	public void EffectsMoveAndRemoveThemselves () {
